@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+/// <summary>
+/// Holds a HexTextBox together with a stored width and height.
+/// </summary>
+internal sealed class AppForm : Form
+{
+    private readonly HexTextBox hexTextBox;
+
+    private int widthValue;
+    private int heightValue;
+}

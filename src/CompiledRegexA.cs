@@ -1,0 +1,13 @@
+using System.CodeDom.Compiler;
+using System.Diagnostics.CodeAnalysis;
+using System.Resources;
+using System.Runtime.CompilerServices;
+using System.Text.RegularExpressions;
+
+
+[GeneratedCode("System.Text.RegularExpressions.Generator", "10.0.13.7005")]
+[SkipLocalsInit]
+internal sealed class CompiledRegexA : Regex {
+    
+    internal static readonly CompiledRegexA Instance = new CompiledRegexA();
+}

@@ -1,0 +1,21 @@
+/*
+ * Prompt form whose table layout holds a label, a PasteGuardTextBox and OK and Cancel FieldEditor
+ * controls. Callers can only write Prompt and only read Result, and Result, being get-only, is set
+ * during construction.
+ */
+using System.Windows.Forms;
+
+internal sealed class InputDialog : Form
+{
+    string inputText;
+    private System.ComponentModel.IContainer components;
+    private System.Windows.Forms.TableLayoutPanel layoutPanel;
+    private System.Windows.Forms.Label promptLabel;
+    private PasteGuardTextBox inputTextBox;
+    private FieldEditor okField;
+    private FieldEditor cancelField;
+    [System.ComponentModel.Browsable(false)]
+    internal string Prompt { private get; set; }
+    [System.ComponentModel.Browsable(false)]
+    internal string Result { get; }
+}

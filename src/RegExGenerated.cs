@@ -1,0 +1,17 @@
+using System.Text.RegularExpressions;
+using System.CodeDom.Compiler;
+using System.Runtime.CompilerServices;
+
+[GeneratedCode("System.Text.RegularExpressions.Generator", "8.0.12.21506")]
+[SkipLocalsInit]
+internal sealed class CharsetRegex : Regex
+{
+    internal static readonly CharsetRegex Instance = new();
+}
+
+[GeneratedCode("System.Text.RegularExpressions.Generator", "8.0.12.21506")]
+[SkipLocalsInit]
+internal sealed class CharsetMetaRegex : Regex
+{
+    internal static readonly CharsetMetaRegex Instance = new();
+}

@@ -1,0 +1,12 @@
+/*
+ * Form holding a PasteGuardTextBox fixed at construction, plus startIndex and matchIndex, both
+ * starting at zero.
+ */
+using System.Windows.Forms;
+
+internal sealed class SearchDialog : Form
+{
+    readonly PasteGuardTextBox searchTextBox;
+    int startIndex = 0;
+    int matchIndex = 0;
+}
