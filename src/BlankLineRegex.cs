@@ -7,4 +7,8 @@ using System.Text.RegularExpressions;
 internal sealed class BlankLineRegex : Regex
 {
     internal static readonly BlankLineRegex Instance = new();
+
+    private BlankLineRegex() : base(WebConstants.BlankLinePattern, RegexOptions.Multiline)
+    {
+    }
 }

@@ -7,7 +7,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.Windows.Forms;
 using System.Security.Cryptography;
 
-internal static class CharacterSets
+internal static partial class CharacterSets
 {
     // 문자셋 상수
     private const string DigitChars = "0123456789";

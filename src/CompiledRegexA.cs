@@ -10,4 +10,7 @@ using System.Text.RegularExpressions;
 internal sealed class CompiledRegexA : Regex {
     
     internal static readonly CompiledRegexA Instance = new CompiledRegexA();
+
+    private CompiledRegexA() : base(WebConstants.LeadingSpacePattern, RegexOptions.Multiline) {
+    }
 }

@@ -11,4 +11,7 @@ using System.Text.RegularExpressions;
 internal sealed class CompiledRegexB : Regex {
     
     internal static readonly CompiledRegexB Instance = new CompiledRegexB();
+
+    private CompiledRegexB() : base(WebConstants.TrailingSpacePattern, RegexOptions.Multiline) {
+    }
 }

@@ -10,4 +10,7 @@ using System.Text.RegularExpressions;
 internal sealed class CompiledRegexC : Regex {
     
     internal static readonly CompiledRegexC Instance = new CompiledRegexC();
+
+    private CompiledRegexC() : base(HtmlPatterns.TagPattern, RegexOptions.None) {
+    }
 }

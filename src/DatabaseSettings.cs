@@ -5,10 +5,10 @@ using LiteDB;
 /// <summary>
 /// Holds the database file extension and the connection string template.
 /// </summary>
-internal static class DatabaseSettings {
+internal static partial class DatabaseSettings {
     // 데이터베이스 파일 확장자
-    private const string DatabaseExtension = ".liteDB";
+    internal const string DatabaseExtension = ".liteDB";
     
     // 연결 문자열 템플릿
-    private const string ConnectionStringFormat = "Filename={0}";
+    internal const string ConnectionStringFormat = "Filename={0}";
 }

@@ -4,12 +4,6 @@
  */
 #nullable enable
 
-internal static class FileExtensions {
-	internal const string ExeExtension = ".exe";
-	internal const string HtmlExtension = ".html";
-	internal const string JsonExtension = ".json";
-	internal const string LnkExtension = ".lnk";
-	internal const string LogExtension = ".log";
+internal static partial class FileExtensions {
 	internal const string TextExtension = ".txt";
-	internal const string UrlExtension = ".url";
 }

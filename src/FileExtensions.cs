@@ -1,4 +1,4 @@
-internal static class FileExtensions
+internal static partial class FileExtensions
 {
     // 확장자 상수
     internal const string ExeExtension = ".exe";

@@ -27,13 +27,13 @@ internal static class WebConstants
     /// Matches a line of only spaces or tabs together with its LF or CRLF ending; ^ matches at each
     /// line start only under RegexOptions.Multiline.
     /// </summary>
-    private const string BlankLinePattern = "^" + RegexFragments.OptionalSpaceTabs + @"\r?\n";
+    internal const string BlankLinePattern = "^" + RegexFragments.OptionalSpaceTabs + @"\r?\n";
 
-    private const string LeadingSpacePattern = "^" + RegexFragments.RequiredSpaceTabs;
+    internal const string LeadingSpacePattern = "^" + RegexFragments.RequiredSpaceTabs;
 
-    private const string TrailingSpacePattern = RegexFragments.RequiredSpaceTabs + "$";
+    internal const string TrailingSpacePattern = RegexFragments.RequiredSpaceTabs + "$";
 
-    private const string CharsetNamePattern = @"[a-zA-Z0-9_-]+";
+    internal const string CharsetNamePattern = @"[a-zA-Z0-9_-]+";
 
     private const string HttpEquivCharsetPattern = @"(<meta" + RegexFragments.RequiredWhitespace +
                                 @"http-equiv=""Content-Type""" + RegexFragments.RequiredWhitespace +
@@ -52,7 +52,7 @@ internal static class WebConstants
     /// fills groups 1-3 and the meta charset branch fills groups 4-6; for content="text/html;
     /// charset=utf-8", group 2 is utf-8.
     /// </summary>
-    private const string CharsetPattern = HttpEquivCharsetPattern + @"|" + MetaCharsetPattern;
+    internal const string CharsetPattern = HttpEquivCharsetPattern + @"|" + MetaCharsetPattern;
 }
 
 internal static class TimestampFormatting

@@ -6,5 +6,5 @@
 
 
 internal static class HtmlPatterns {
-	private const string TagPattern = @"<.*?>";
+	internal const string TagPattern = @"<.*?>";
 }

@@ -69,8 +69,8 @@ internal sealed class HttpOptionsForm : Form
     private System.Windows.Forms.CheckBox pageModifiedCheckBox;
     private System.Windows.Forms.LinkLabel pageModifiedHelpLinkLabel;
     private System.Windows.Forms.TableLayoutPanel buttonLayoutPanel;
-    private FieldEditor okField;
-    private FieldEditor cancelField;
+    private ActionButton okField;
+    private ActionButton cancelField;
     /// <summary>
     /// ErrorMessage and the nine inputs after it have private getters, so outside code can only
     /// assign them and only this form can read them back.

@@ -9,7 +9,7 @@ using System.Text.Json;
 using System.Text.Json.Serialization;
 
 internal static class JsonSettings {
-	private static readonly JsonSerializerOptions SerializerOptions = new() {
+	internal static readonly JsonSerializerOptions SerializerOptions = new() {
 		NumberHandling = JsonNumberHandling.AllowReadingFromString,
 		ReadCommentHandling = JsonCommentHandling.Skip
 	};

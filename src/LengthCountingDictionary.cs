@@ -44,7 +44,7 @@ internal static class CharLiterals
     internal const char CloseBrace = '}';
 }
 
-internal static class RegexFragments
+internal static partial class RegexFragments
 {
 
     /// <summary>

@@ -2,7 +2,7 @@
  * Holds the main window's state: a LiteDB database and a data path fixed at construction, a list
  * of UrlData entries with a filtered copy and matching index lists, a log text builder, a current
  * index and a running flag. The controls are a list panel with a FilterListBox and button fields,
- * a ColumnSorter result view with ten columns, tool strips, a status strip with a progress bar and
+ * a SortableListView result view with ten columns, tool strips, a status strip with a progress bar and
  * three labels, a split container and a WebView2. The using list also pulls in HTTP, JSON, zip,
  * registry and AngleSharp namespaces.
  */
@@ -22,7 +22,7 @@ using Microsoft.Web.WebView2.Core;
 using Microsoft.Win32;
 using WUC;
 
-internal sealed class MainForm : Form
+internal sealed partial class MainForm : Form
 {
     const int DefaultWidth = 400;
     const int DefaultHeight = 400;
@@ -37,7 +37,6 @@ internal sealed class MainForm : Form
     /// Readonly like startupFlag and dataPath, so all three are assigned only in the constructor or
     /// an initializer.
     /// </summary>
-    readonly LiteDatabase database;
     readonly bool startupFlag;
     readonly string dataPath;
     /// <summary>
@@ -49,37 +48,25 @@ internal sealed class MainForm : Form
     StringBuilder logBuilder = new();
     List<UrlData> urlList = [];
     List<UrlData> filteredUrlList = [];
-    int currentIndex;
     bool isRunning;
-    private IContainer components;
     private System.Windows.Forms.Panel listPanel;
     private FilterListBox filterListBox;
     private TableLayoutPanel listButtonLayoutPanel;
-    private FieldEditor listField1;
-    private FieldEditor listField2;
-    private FieldEditor listField3;
-    private FieldEditor listField4;
+    private ActionButton listField1;
+    private ActionButton listField2;
+    private ActionButton listField3;
+    private ActionButton listField4;
     private ToolStrip listToolStrip;
     private ToolStripButton listToolStripButton1;
     private ToolStripButton listToolStripButton2;
     private ToolStripSeparator listToolStripSeparator;
     private ToolStripButton listToolStripButton3;
-    private ColumnSorter resultListView;
-    private ColumnHeader columnHeader1;
-    private ColumnHeader columnHeader2;
-    private ColumnHeader columnHeader3;
-    private ColumnHeader columnHeader4;
-    private ColumnHeader columnHeader5;
-    private ColumnHeader columnHeader6;
-    private ColumnHeader columnHeader7;
-    private ColumnHeader columnHeader8;
-    private ColumnHeader columnHeader9;
-    private ColumnHeader columnHeader10;
+    private SortableListView resultListView;
     private TableLayoutPanel detailButtonLayoutPanel;
-    private FieldEditor detailField1;
-    private FieldEditor detailField2;
-    private FieldEditor detailField3;
-    private FieldEditor detailField4;
+    private ActionButton detailField1;
+    private ActionButton detailField2;
+    private ActionButton detailField3;
+    private ActionButton detailField4;
     private ToolStrip mainToolStrip;
     private ToolStripButton toolStripButton1;
     private ToolStripButton toolStripButton2;

@@ -11,7 +11,7 @@ using System.ComponentModel;
 using System.Text;
 using LiteDB;
 
-internal sealed class MainForm : Form {
+internal sealed partial class MainForm : Form {
 	private const int MinimumWidth = 400;
 	private const int MinimumHeight = 400;
 
@@ -23,13 +23,13 @@ internal sealed class MainForm : Form {
 	/// Only a constructor can assign these readonly fields. LiteDatabase is IDisposable and keeps
 	/// its database file open until it is disposed.
 	/// </summary>
-	private readonly LiteDatabase database = null!;
+	private readonly LiteDatabase database = database;
 	/// <summary>
 	/// IntPtr.Size is 4 only in a 32-bit process, so this is true even on 64-bit Windows when the
 	/// process runs as 32-bit. The value is fixed once the form is created.
 	/// </summary>
 	private readonly bool is32BitProcess = IntPtr.Size == 4;
-	private readonly string userAgent = null!;
+	private readonly string userAgent = "Mozilla/5.0 (compatible; PageWatcher/1.0)";
 
 	/// <summary>
 	/// These lists are not readonly, so they can be swapped for new ones; any code still holding an

@@ -7,7 +7,7 @@
 using System.CodeDom.Compiler;
 using System.Media;
 
-internal sealed class MessageDialog : Form {
+internal sealed partial class MessageDialog : Form {
 	internal enum MessageKind {
 		Information,
 		Confirmation,

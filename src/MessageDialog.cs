@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 
-internal sealed class MessageDialog : Form
+internal sealed partial class MessageDialog : Form
 {
     private readonly TableLayoutPanel layoutPanel;
     private readonly PictureBox iconPictureBox;

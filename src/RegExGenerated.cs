@@ -7,6 +7,10 @@ using System.Runtime.CompilerServices;
 internal sealed class CharsetRegex : Regex
 {
     internal static readonly CharsetRegex Instance = new();
+
+    private CharsetRegex() : base("charset=(" + WebConstants.CharsetNamePattern + ")", RegexOptions.IgnoreCase)
+    {
+    }
 }
 
 [GeneratedCode("System.Text.RegularExpressions.Generator", "8.0.12.21506")]
@@ -14,4 +18,8 @@ internal sealed class CharsetRegex : Regex
 internal sealed class CharsetMetaRegex : Regex
 {
     internal static readonly CharsetMetaRegex Instance = new();
+
+    private CharsetMetaRegex() : base(WebConstants.CharsetPattern, RegexOptions.IgnoreCase)
+    {
+    }
 }

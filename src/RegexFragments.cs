@@ -6,13 +6,11 @@ using System.Resources;
 using System.Runtime.CompilerServices;
 
 
-internal static class RegexFragments {
+internal static partial class RegexFragments {
     /// <summary>
     /// The lazy quantifier stops at the earliest point where the rest of the pattern can match.
     /// </summary>
     internal const string AnyLazy = ".*?";  // Lazy match Any chars
-    internal const string OptionalWhitespace = "\\s*";  // Zero or more whitespace
-    internal const string RequiredWhitespace = "\\s+";  // One or more whitespace
     /// <summary>
     /// Unlike \s, these match only spaces and tabs, so a match never crosses a line break.
     /// </summary>
@@ -21,5 +19,4 @@ internal static class RegexFragments {
     /// <summary>
     /// Matches ASCII digits only; \d would also match other Unicode digits.
     /// </summary>
-    internal const string DigitRun = @"[0-9]+";  // One or more digits
 }

@@ -4,13 +4,9 @@ using System.Diagnostics;
 using System.Globalization;
 using System.Resources;
 
-[GeneratedCode("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
-[DebuggerNonUserCode]
-internal class ResourceStrings {
+internal partial class ResourceStrings {
     static ResourceManager resourceManager;
-    static CultureInfo resourceCulture;
     [EditorBrowsable(EditorBrowsableState.Advanced)] internal static ResourceManager Resources => resourceManager ??= new("WUC.Resources._Si", typeof(ResourceStrings).Assembly);
-    [EditorBrowsable(EditorBrowsableState.Advanced)] internal static CultureInfo Culture { get => resourceCulture; set => resourceCulture = value; }
     internal static string LocalizedString01 => Resources.GetString("_Rf", resourceCulture);
     internal static string LocalizedString02 => Resources.GetString("_gb", resourceCulture);
     internal static string LocalizedString03 => Resources.GetString("_Ub", resourceCulture);

@@ -7,7 +7,7 @@
 // with the /str option, or rebuild your VS project.
 [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
 [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-internal class ResourceStrings {
+internal partial class ResourceStrings {
     /// <summary>
     /// Same lazy pattern as ResourceImages; this class builds its own ResourceManager instance.
     /// </summary>

@@ -985,25 +985,24 @@ internal sealed class UnicodeEscapePattern : global::System.Text.RegularExpressi
     /// One shared Instance, so callers reuse a single matcher. Match methods on one Regex object
     /// may be called from several threads at once.
     /// </summary>
-    internal static readonly UnicodeEscapePattern Instance;
+    internal static readonly UnicodeEscapePattern Instance = new();
+
+    private UnicodeEscapePattern() : base(HtmlConstants.UnicodeEscapePatternText, global::System.Text.RegularExpressions.RegexOptions.None) {
+    }
 }
 
-internal static class DatabaseSettings {
+internal static partial class DatabaseSettings {
     private const string FileExtension = ".liteDB";
-
-    /// <summary>
-    /// Formatted with a file path: for example, String.Format with "watch.liteDB" gives
-    /// "Filename=watch.liteDB". That LiteDB connection string opens the file, or creates it if it
-    /// does not exist.
-    /// </summary>
-    private const string ConnectionStringFormat = "Filename={0}";
 }
 
 [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Text.RegularExpressions.Generator",
     "8.0.12.41914")]
 [global::System.Runtime.CompilerServices.SkipLocalsInit]
 internal sealed class ControlCharPattern : global::System.Text.RegularExpressions.Regex {
-    internal static readonly ControlCharPattern Instance;
+    internal static readonly ControlCharPattern Instance = new();
+
+    private ControlCharPattern() : base(HtmlConstants.ControlCharPatternText, global::System.Text.RegularExpressions.RegexOptions.None) {
+    }
 }
 
 internal sealed class CaptureForm : System.Windows.Forms.Form {
@@ -1018,7 +1017,7 @@ internal sealed class CaptureForm : System.Windows.Forms.Form {
     private int _offsetY;
 }
 
-internal static class CharacterSets {
+internal static partial class CharacterSets {
     /// <summary>
     /// The values are single bits (1, 2, 4, 8), with Alphanumeric = 1|2|4 = 7 and All = 7|8 = 15.
     /// Membership is tested by masking: for example, (7 &amp; 4) != 0 means Alphanumeric includes
@@ -1038,22 +1037,6 @@ internal static class CharacterSets {
 
         All = 15,
     }
-
-    /// <summary>
-    /// Digits hold 10 characters and each letter case holds 26; with the 31 symbols, a pool built
-    /// for All has 93 characters.
-    /// </summary>
-    private const string DigitChars = "0123456789";
-
-    private const string UppercaseChars = "ABCDEFGHIJKLMNOPQRSTUVWXYZ";
-
-    private const string LowercaseChars = "abcdefghijklmnopqrstuvwxyz";
-
-    /// <summary>
-    /// The doubled backslash is one character in a regular C# string, so this string holds 31
-    /// symbols: every printable ASCII punctuation mark except the double quote.
-    /// </summary>
-    private const string SymbolChars = "!#$%&'()*+,-./:;<=>?@[\\]^_`{|}~";
 }
 
 internal static class WinMergeArguments {
@@ -1092,7 +1075,10 @@ internal static class WinMergeArguments {
     "8.0.12.41914")]
 [global::System.Runtime.CompilerServices.SkipLocalsInit]
 internal sealed class LineBreakPattern : global::System.Text.RegularExpressions.Regex {
-    internal static readonly LineBreakPattern Instance;
+    internal static readonly LineBreakPattern Instance = new();
+
+    private LineBreakPattern() : base("\r\n|\r|\n", global::System.Text.RegularExpressions.RegexOptions.None) {
+    }
 }
 
 internal static class HtmlConstants {
@@ -1113,13 +1099,13 @@ internal static class HtmlConstants {
     /// </summary>
     private const string DocTypeDeclaration = "<!DOCTYPE html>\n";
 
-    private const string UnicodeEscapePatternText = @"\\u[0-9a-fA-F]{4}";
+    internal const string UnicodeEscapePatternText = @"\\u[0-9a-fA-F]{4}";
 
     /// <summary>
     /// A character class for code points 0 through 31. It includes tab (9), line feed (10) and
     /// carriage return (13), while space (32) and DEL (127) fall outside it.
     /// </summary>
-    private const string ControlCharPatternText = @"[\x00-\x1F]";
+    internal const string ControlCharPatternText = @"[\x00-\x1F]";
 }
 
 internal static class ShellConstants {
@@ -1145,5 +1131,8 @@ internal sealed class WhitespacePattern : global::System.Text.RegularExpressions
     /// Like the other generated patterns, this class exposes one static Instance, which is shared
     /// by every caller instead of built per use.
     /// </summary>
-    internal static readonly WhitespacePattern Instance;
+    internal static readonly WhitespacePattern Instance = new();
+
+    private WhitespacePattern() : base(RegexFragments.RequiredWhitespace, global::System.Text.RegularExpressions.RegexOptions.None) {
+    }
 }

@@ -9,14 +9,14 @@ using System.Text.Json;
 using System.Text.Json.Serialization;
 using System.Windows.Forms;
 
-namespace WUC;
+using WUC;
 
 /// <summary>
 /// Form that lists crawled addresses and shows pages in an embedded browser. The
 /// primary-constructor parameters are copied into readonly fields below, so the form keeps the same
 /// database and log settings for its whole lifetime.
 /// </summary>
-internal sealed class SiteCrawlerForm(LiteDatabase database, bool clearLog, string? logPath) : Form
+internal sealed partial class MainForm(LiteDatabase database, bool clearLog, string? logPath) : Form
 {
     #region CONSTANTS
 
@@ -26,16 +26,6 @@ internal sealed class SiteCrawlerForm(LiteDatabase database, bool clearLog, stri
     private const int MinimumFormWidth = 400;
 
     private const int MinimumFormHeight = 400;
-
-    /// <summary>
-    /// Key string for the "Web" entry; the three key constants must stay distinct to refer to
-    /// separate entries.
-    /// </summary>
-    private const string WebKey = "Web";
-
-    private const string WebWarningKey = "WebWarning";
-
-    private const string UpdateKey = "Update";
 
     #endregion CONSTANTS
 
@@ -74,7 +64,6 @@ internal sealed class SiteCrawlerForm(LiteDatabase database, bool clearLog, stri
     /// </summary>
     private bool _isBusy;
 
-    private IContainer? components;
 
     /// <summary>
     /// The null-forgiving initializer only silences nullable warnings; each control field must be
