@@ -13,7 +13,7 @@ internal static class LogFormatting {
 	/// In .NET date patterns, '/' and ':' are the current culture's separators rather than literal
 	/// characters.
 	/// </summary>
-	private const string TimestampFormat = $"yyyy/MM/dd HH:mm:ss.fff";
+	internal const string TimestampFormat = $"yyyy/MM/dd HH:mm:ss.fff";
 	private const string ShortHexFormat = $"X4";
 	private const string LongHexFormat = $"X8";
 	private const string AndSeparator = $" & ";

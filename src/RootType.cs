@@ -83,7 +83,7 @@ internal struct HotKey {
 /// A ListBox subclass that adds read-only state; IsSelectionEmpty and HasSelection are separate
 /// members, so a change to one does not change the other.
 /// </summary>
-internal sealed class SelectionListBox : System.Windows.Forms.ListBox {
+internal sealed partial class SelectionListBox : System.Windows.Forms.ListBox {
     internal bool IsSelectionEmpty
     {
         get;
@@ -117,7 +117,7 @@ internal sealed class SelectionListBox : System.Windows.Forms.ListBox {
     }
 }
 
-internal sealed class SortableListView : System.Windows.Forms.ListView {
+internal sealed partial class SortableListView : System.Windows.Forms.ListView {
     /// <summary>
     /// HeaderAndContent is 3, the bitwise OR of HeaderSize (1) and ColumnContent (2). There is no
     /// Flags attribute, so code that tests for both sizes has to compare with 3 or mask with 1 and

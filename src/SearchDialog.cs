@@ -4,7 +4,7 @@
  */
 using System.Windows.Forms;
 
-internal sealed class SearchDialog : Form
+internal sealed partial class SearchDialog : Form
 {
     readonly PasteGuardTextBox searchTextBox;
     int startIndex = 0;

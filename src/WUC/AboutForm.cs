@@ -8,7 +8,7 @@ namespace WUC;
 /// <summary>
 /// The "About WUC" dialog.
 /// </summary>
-internal sealed class AboutForm : Form
+internal sealed partial class AboutForm : Form
 {
     /// <summary>
     /// The license links below are built from these version constants, so changing a version also

@@ -149,7 +149,7 @@ internal sealed class HexTextBox : TextBox
 /// <summary>
 /// URL入力用のフォーム
 /// </summary>
-internal sealed class UrlPromptForm : Form
+internal sealed partial class UrlPromptForm : Form
 {
     /// <summary>
     /// 表示する見出し
@@ -178,14 +178,14 @@ internal sealed class UrlPromptForm : Form
     /// 入力結果
     /// </summary>
     [Browsable(false)]
-    internal string Result { get; }
+    internal string Result { get => _textBox.Text; set => _textBox.Text = value; }
 }
 
 /// <summary>
 /// 単一選択リスト表示用フォーム
 /// </summary>
 [SuppressMessage("Style", "IDE0044")]
-internal sealed class ItemSelectionForm : Form
+internal sealed partial class ItemSelectionForm : Form
 {
     /// <summary>
     /// SelectedItem has only a setter, so this field is the one place the value can be read back,
@@ -231,7 +231,7 @@ internal sealed class ItemSelectionForm : Form
 /// URL設定画面表示フォーム
 /// </summary>
 [SuppressMessage("Design", "CA1051")]
-internal sealed class UrlEditForm : Form
+internal sealed partial class UrlEditForm : Form
 {
     /// <summary>
     /// (リンク)CSSセレクタ
@@ -331,80 +331,80 @@ internal sealed class UrlEditForm : Form
     /// </summary>
     [Browsable(false)]
     [DefaultValue("")]
-    internal string Url { set => _url = value; }
+    internal string Url { get => _url; set => _url = value; }
 
     /// <summary>
     /// 前回の取得結果
     /// </summary>
     [Browsable(false)]
     [DefaultValue("")]
-    internal string PreviousResults { set => _previousResults = value; }
+    internal string PreviousResults { get => _previousResults; set => _previousResults = value; }
 
     /// <summary>
     /// モード
     /// </summary>
     [Browsable(false)]
     [DefaultValue(0)]
-    internal int Method { set => _method = value; }
+    internal int Method { get => _method; set => _method = value; }
 
     /// <summary>
     /// CSSセレクタ
     /// </summary>
     [Browsable(false)]
     [DefaultValue("")]
-    internal string Selector { set => _selector = value; }
+    internal string Selector { get => _selector; set => _selector = value; }
 
     /// <summary>
     /// WebView2を利用するか
     /// </summary>
     [Browsable(false)]
     [DefaultValue(false)]
-    internal bool UseWebView2 { set => _useWebView2 = value; }
+    internal bool UseWebView2 { get => _useWebView2; set => _useWebView2 = value; }
 
     /// <summary>
     /// 要素の一番上のみを採用するか
     /// </summary>
     [Browsable(false)]
     [DefaultValue(false)]
-    internal bool FirstElementOnly { set => _firstElementOnly = value; }
+    internal bool FirstElementOnly { get => _firstElementOnly; set => _firstElementOnly = value; }
 
     /// <summary>
     /// ページ取得時の待機秒数
     /// </summary>
     [Browsable(false)]
     [DefaultValue(0)]
-    internal int WaitingTime { set => _waitingTime = value; }
+    internal int WaitingTime { get => _waitingTime; set => _waitingTime = value; }
 
     /// <summary>
     /// Content-Lengthを処理するか(GET)
     /// </summary>
     [Browsable(false)]
     [DefaultValue(false)]
-    internal bool GetContentLength { set => _getContentLength = value; }
+    internal bool GetContentLength { get => _getContentLength; set => _getContentLength = value; }
 
     /// <summary>
     /// Last-Modifiedを処理するか(GET)
     /// </summary>
     [Browsable(false)]
     [DefaultValue(false)]
-    internal bool GetLastModified { set => _getLastModified = value; }
+    internal bool GetLastModified { get => _getLastModified; set => _getLastModified = value; }
 
     /// <summary>
     /// Content-Lengthを処理するか(HEAD)
     /// </summary>
     [Browsable(false)]
     [DefaultValue(false)]
-    internal bool HeadContentLength { set => _headContentLength = value; }
+    internal bool HeadContentLength { get => _headContentLength; set => _headContentLength = value; }
 
     /// <summary>
     /// Last-Modifiedを処理するか(HEAD)
     /// </summary>
     [Browsable(false)]
     [DefaultValue(false)]
-    internal bool HeadLastModified { set => _headLastModified = value; }
+    internal bool HeadLastModified { get => _headLastModified; set => _headLastModified = value; }
 
     [Browsable(false)]
-    internal string ResultText { get; }
+    internal string ResultText { get; set; } = "";
 
     [Browsable(false)]
     internal string ResultSummary { get; }
@@ -416,26 +416,26 @@ internal sealed class UrlEditForm : Form
     internal int ResultCount { get; }
 
     [Browsable(false)]
-    internal string ErrorText { get; }
+    internal string ErrorText => string.IsNullOrWhiteSpace(ResultText) ? "Enter a name." : string.IsNullOrWhiteSpace(_url) ? "Enter a URL." : IsCssSelector && !IsSelectorValid ? "Enter a valid CSS selector." : "";
 
     [Browsable(false)]
-    internal bool IsSelectorValid { get; }
+    internal bool IsSelectorValid => SelectorParses(_selector);
 
     [Browsable(false)]
-    internal bool CanSubmit { get; }
+    internal bool CanSubmit => ErrorText.Length == 0;
 
     /// <summary>
     /// SelectedMethod is read-only, unlike the write-only Method setter, and is kept as a separate
     /// value from it.
     /// </summary>
     [Browsable(false)]
-    internal int SelectedMethod { get; }
+    internal int SelectedMethod => _method;
 
-    internal bool IsCssSelector { get; }
+    internal bool IsCssSelector => _method == WUC.UrlMethod.METHOD_REQUEST_SELECTOR;
 
-    internal bool HasResults { get; }
+    internal bool HasResults => _previousResults.Length > 0;
 
-    internal bool HasError { get; }
+    internal bool HasError => !CanSubmit;
 
     internal bool IsBusy { get; }
 }
