@@ -31,6 +31,7 @@ internal sealed partial class MainForm
     protected override void OnLoad(EventArgs e)
     {
         InitializeComponent();
+        _database.Mapper.EmptyStringToNull = false;
         if (_clearLog && _logPath != null) File.Delete(_logPath);
         if (File.Exists(SettingsPath))
         {
