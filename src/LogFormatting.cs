@@ -8,7 +8,7 @@
 
 internal static class LogFormatting {
 	private const int MaxAttempts = 10;
-	private const string EmptyTimestamp = $"----/--/-- --:--:--.---";
+	internal const string EmptyTimestamp = $"----/--/-- --:--:--.---";
 	/// <summary>
 	/// In .NET date patterns, '/' and ':' are the current culture's separators rather than literal
 	/// characters.

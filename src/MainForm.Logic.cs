@@ -82,7 +82,7 @@ internal sealed partial class MainForm
             var warning = Warnings.FindById(url.Id)?["Message"].AsString ?? "";
             var item = new ListViewItem([url.Name, UrlMethod.Method_Name[url.Method], url.Url, url.Selector,
                 groups.FirstOrDefault(g => g.Id == url.GroupId)?.Name ?? "",
-                url.CheckedTime.Ticks == 0 ? "----/--/-- --:--:--.---" : url.CheckedTime.ToString(LogFormatting.TimestampFormat),
+                url.CheckedTime.Ticks == 0 ? LogFormatting.EmptyTimestamp : url.CheckedTime.ToString(LogFormatting.TimestampFormat),
                 Updates.FindById(url.Id) != null ? TextConstants.CheckedMark : TextConstants.UncheckedMark, warning,
                 url.Results, url.PreviousResults, url.UseWebView2 ? TextConstants.CheckedMark : TextConstants.UncheckedMark]) { Tag = url };
             if (Updates.FindById(url.Id) != null) item.Font = new Font(sortableListView1.Font, FontStyle.Bold);
@@ -337,7 +337,7 @@ internal sealed partial class MainForm
                     url.CheckedTime = DateTime.Now;
                     Web.Update(url);
                 }
-                catch (Exception ex) when (ex is HttpRequestException or TaskCanceledException or IOException or ArgumentException or InvalidOperationException or UriFormatException or AngleSharp.Dom.DomException)
+                catch (Exception ex)
                 {
                     Warnings.Upsert(new BsonDocument { ["_id"] = url.Id, ["Message"] = ex.Message });
                     Log(url, ex.Message);
