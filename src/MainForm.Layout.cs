@@ -15,16 +15,16 @@ internal sealed partial class MainForm
         splitContainer1 = new SplitContainer { Dock = DockStyle.Fill, SplitterDistance = 180 };
         panel1 = new Panel { Dock = DockStyle.Fill };
         selectionListBox1 = new SelectionListBox { Dock = DockStyle.Fill, IntegralHeight = false };
-        tableLayoutPanel1 = ButtonTable(DockStyle.Bottom,
+        tableLayoutPanel1 = ButtonTable(2,
             (actionButton1 = new ActionButton(), "Add group", AddGroupClick),
             (actionButton2 = new ActionButton(), "Rename group", RenameGroupClick),
             (actionButton3 = new ActionButton(), "Delete group", DeleteGroupClick),
             (actionButton4 = new ActionButton(), "Group up", (_, _) => MoveGroup(-1)));
-        tableLayoutPanel2 = ButtonTable(DockStyle.Bottom,
+        tableLayoutPanel2 = ButtonTable(2,
             (actionButton5 = new ActionButton(), "Group down", (_, _) => MoveGroup(1)),
             (actionButton6 = new ActionButton(), "Move to group", MoveToGroupClick),
             (actionButton7 = new ActionButton(), "Show all", (_, _) => selectionListBox1.SelectedIndex = 0));
-        panel1.Controls.AddRange([selectionListBox1, tableLayoutPanel2, tableLayoutPanel1]);
+        panel1.Controls.AddRange([selectionListBox1, tableLayoutPanel1, tableLayoutPanel2]);
         splitContainer1.Panel1.Controls.Add(panel1);
 
         var rightSplit = new SplitContainer { Dock = DockStyle.Fill, Orientation = Orientation.Horizontal };
@@ -48,7 +48,7 @@ internal sealed partial class MainForm
         ];
         sortableListView1.Columns.AddRange(headers);
         webView21 = new Microsoft.Web.WebView2.WinForms.WebView2 { Dock = DockStyle.Fill };
-        tableLayoutPanel3 = ButtonTable(DockStyle.Bottom,
+        tableLayoutPanel3 = ButtonTable(4,
             (actionButton8 = new ActionButton(), "Show page", (_, _) => ShowInBrowser(null)),
             (actionButton9 = new ActionButton(), "Show results", (_, _) => ShowInBrowser(u => u.Results)),
             (actionButton10 = new ActionButton(), "Show previous", (_, _) => ShowInBrowser(u => u.PreviousResults)),
@@ -57,7 +57,7 @@ internal sealed partial class MainForm
         rightSplit.Panel2.Controls.AddRange([webView21, tableLayoutPanel3]);
         splitContainer1.Panel2.Controls.Add(rightSplit);
 
-        tableLayoutPanel4 = ButtonTable(DockStyle.Bottom,
+        tableLayoutPanel4 = ButtonTable(7,
             (actionButton12 = new ActionButton(), "Check all", async (_, _) => await CheckAsync(filteredUrls)),
             (actionButton13 = new ActionButton(), "Check selected", async (_, _) => await CheckAsync(SelectedUrls())),
             (actionButton14 = new ActionButton(), "Add", AddClick),
@@ -89,9 +89,9 @@ internal sealed partial class MainForm
         sortableListView1.DoubleClick += EditClick;
     }
 
-    private TableLayoutPanel ButtonTable(DockStyle dock, params (ActionButton Button, string Text, EventHandler Click)[] buttons)
+    private TableLayoutPanel ButtonTable(int columns, params (ActionButton Button, string Text, EventHandler Click)[] buttons)
     {
-        var table = new TableLayoutPanel { Dock = dock, AutoSize = true, ColumnCount = Math.Min(buttons.Length, 7) };
+        var table = new TableLayoutPanel { Dock = DockStyle.Bottom, AutoSize = true, ColumnCount = columns };
         foreach (var (button, text, click) in buttons)
         {
             button.Text = text;
