@@ -316,6 +316,7 @@ internal sealed partial class MainForm
         if (isBusy) return false;
         isBusy = true;
         var list = targets.ToList();
+        var logStart = textBuffer.Length;
         toolStripProgressBar1.Maximum = Math.Max(list.Count, 1);
         toolStripProgressBar1.Value = 0;
         try
@@ -348,7 +349,7 @@ internal sealed partial class MainForm
         finally
         {
             isBusy = false;
-            if (_logPath != null) File.AppendAllText(_logPath, textBuffer.ToString());
+            if (_logPath != null) File.AppendAllText(_logPath, textBuffer.ToString(logStart, textBuffer.Length - logStart));
             toolStripStatusLabel2.Text = $"{list.Count(u => Updates.FindById(u.Id) != null)} updated";
             toolStripStatusLabel3.Text = $"Checked {DateTime.Now.ToString(LogFormatting.TimestampFormat)}";
             Reload();
