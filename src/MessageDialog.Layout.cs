@@ -1,13 +1,15 @@
 /*
  * Builds the message window: the kind picks the icon and sound, and a Confirmation adds Cancel.
+ * A link that can't be opened is reported in one.
  */
+using System.Diagnostics;
 using System.Media;
 
 internal sealed partial class MessageDialog
 {
     internal MessageDialog(string message, DialogKind kind)
     {
-        layoutPanel = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, Padding = new Padding(12) };
+        layoutPanel = new TableLayoutPanel { AutoSize = true, ColumnCount = 2, Padding = new Padding(12) };
         iconPictureBox = new PictureBox { Size = new Size(40, 40), SizeMode = PictureBoxSizeMode.CenterImage };
         messageLabel = new Label { Text = message, AutoSize = true, MaximumSize = new Size(420, 0) };
         buttonPanel = new TableLayoutPanel { ColumnCount = 2, AutoSize = true, Anchor = AnchorStyles.Right };
@@ -40,5 +42,18 @@ internal sealed partial class MessageDialog
             DialogKind.Information => SystemSounds.Asterisk,
             _ => SystemSounds.Hand,
         }).Play();
+    }
+
+    /// <summary>Opens a link; one that can't be opened is reported and the program goes on.</summary>
+    internal static void OpenLink(IWin32Window owner, string url)
+    {
+        try
+        {
+            Process.Start(url);
+        }
+        catch (Exception ex)
+        {
+            new MessageDialog($"{url}: {ex.Message}", DialogKind.Error).ShowDialog(owner);
+        }
     }
 }

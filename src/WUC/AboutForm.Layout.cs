@@ -2,7 +2,6 @@
  * Lays out the About window: the program's name, version and copyright, then each library with
  * its version and a link that opens its licence.
  */
-using System.Diagnostics;
 using System.Reflection;
 
 namespace WUC;
@@ -43,7 +42,7 @@ internal sealed partial class AboutForm
     {
         var row = (new PictureBox { Size = new Size(16, 16) }, new Label { Text = name, AutoSize = true },
             new Label { Text = version, AutoSize = true }, new LinkLabel { Text = "License", AutoSize = true, Tag = licenseUrl });
-        row.Item4.LinkClicked += (_, _) => Process.Start(licenseUrl);
+        row.Item4.LinkClicked += (_, _) => MessageDialog.OpenLink(this, licenseUrl);
         _layoutPanel.Controls.AddRange([row.Item1, row.Item2, row.Item3, row.Item4]);
         return row;
     }

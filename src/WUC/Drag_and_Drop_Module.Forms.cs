@@ -2,7 +2,6 @@
  * Layout and behaviour of the dialogs declared in Drag_and_Drop_Module.cs: the one-line prompt,
  * the list picker and the URL settings dialog.
  */
-using System.Diagnostics;
 using AngleSharp.Html.Parser;
 
 internal sealed partial class UrlPromptForm
@@ -138,7 +137,7 @@ internal sealed partial class UrlEditForm
     private static LinkLabel NewLink(string text, string url)
     {
         var link = new LinkLabel { Text = text, AutoSize = true };
-        link.LinkClicked += (_, _) => Process.Start(url);
+        link.LinkClicked += (_, _) => MessageDialog.OpenLink(link.FindForm(), url);
         return link;
     }
 

@@ -100,6 +100,30 @@ public sealed class MainFormTests
         Check.Equal("hello\nworld", form.Urls[0].Results, "text read through the pane");
     }
 
+    public void CheckLogHoldsEachLineOnce()
+    {
+        using var pages = new Pages();
+        using var database = new LiteDatabase(new MemoryStream());
+        var log = Path.GetTempFileName();
+        using var form = new MainForm(database, true, log);
+        form.Show();
+        form.AddUrl(new UrlData { Name = "logged", Url = pages.Root + "l", Selector = "p" });
+        foreach (var text in new[] { "one", "two", "three" })
+        {
+            pages.Set("l", $"<p>{text}</p>");
+            Check.Wait(form.CheckAsync([.. form.Urls]));
+        }
+        Check.Equal(3, File.ReadAllLines(log).Length, "lines in the log file after three runs");
+    }
+
+    public void MessageWindowTakesTheSizeOfItsTextAndButtons()
+    {
+        using var dialog = new MessageDialog("Delete the group \"news\"? Its entries are kept.", MessageDialog.DialogKind.Confirmation);
+        dialog.Show();
+        Application.DoEvents();
+        Check.That(dialog.ClientSize.Width > 200 && dialog.ClientSize.Height > 60, $"a readable window, not {dialog.ClientSize}");
+    }
+
     public void WindowPositionIsSavedAndRestored()
     {
         using var database = new LiteDatabase(new MemoryStream());
