@@ -279,7 +279,7 @@ static class NativeMethods
         { "W+A+C+N+S+T", CmdShow|SwpNoneAlt|HwndNone|SwpNoOwnerZOrder|SwpDrawFrame|SwpNoSize|SwpShowWindow|SwpNoActivate|SwpNoOwnerZOrderAlt|SwpNoZOrder },
 
         { "F", SwpDrawFrame },
-        { "F+C", SwpDrawFrame|SwpNoSize },
+        { "F+C", SwpDrawFrame|SwpNoSize|SwpShowWindow },
         { "F+N", SwpDrawFrame|SwpNoActivate },
         { "F+S", SwpDrawFrame|SwpNoOwnerZOrderAlt },
         { "F+T", SwpDrawFrame|SwpNoZOrder },
@@ -364,8 +364,8 @@ static class NativeMethods
         internal readonly uint WindowStatus;
         internal readonly uint BorderWidth;
         internal readonly uint BorderHeight;
-        internal readonly ushort CreatorVersion;
         internal readonly ushort WindowType;
+        internal readonly ushort CreatorVersion;
     }
     /// <summary>
     /// Width is Right − Left, so Left 100 and Right 500 give 400.

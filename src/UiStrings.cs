@@ -75,5 +75,5 @@ internal static class UiStrings {
 	/// Read as a date pattern, 'ff' keeps two truncated fraction digits: 13:05:09.507 prints as
 	/// 13:05:09.50.
 	/// </summary>
-	private static readonly System.Text.CompositeFormat TimeFormat = System.Text.CompositeFormat.Parse($"HH:mm:ss.ff");
+	private static readonly System.Text.CompositeFormat TimeFormat = System.Text.CompositeFormat.Parse("{0:HH:mm:ss.ff}");
 }
