@@ -12,7 +12,7 @@ using System.Windows.Forms;
 using WUC;
 
 /// <summary>
-/// Form that lists crawled addresses and shows pages in an embedded browser. The
+/// Form that lists watched addresses and shows pages in an embedded browser. The
 /// primary-constructor parameters are copied into readonly fields below, so the form keeps the same
 /// database and log settings for its whole lifetime.
 /// </summary>

@@ -1,5 +1,5 @@
 /*
- * Layout and behaviour of the dialogs declared in Drag_and_Drop_Module.cs: the one-line prompt,
+ * Layout and behaviour of the dialogs declared in UrlForms.cs: the one-line prompt,
  * the list picker and the URL settings dialog.
  */
 using AngleSharp.Html.Parser;
