@@ -433,7 +433,7 @@ internal sealed partial class MainForm
     internal static string Normalize(string text)
     {
         text = LineBreakPattern.Instance.Replace(text, TextConstants.Newline);
-        text = CompiledRegexB.Instance.Replace(CompiledRegexA.Instance.Replace(text, ""), "");
+        text = TrailingSpaceRegex.Instance.Replace(LeadingSpaceRegex.Instance.Replace(text, ""), "");
         return BlankLineRegex.Instance.Replace(text, "").Trim();
     }
 

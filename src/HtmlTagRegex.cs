@@ -1,4 +1,3 @@
-using System.Buffers;
 using System.CodeDom.Compiler;
 using System.Diagnostics.CodeAnalysis;
 using System.Resources;
@@ -8,10 +7,10 @@ using System.Text.RegularExpressions;
 
 [GeneratedCode("System.Text.RegularExpressions.Generator", "10.0.13.7005")]
 [SkipLocalsInit]
-internal sealed class CompiledRegexB : Regex {
+internal sealed class HtmlTagRegex : Regex {
     
-    internal static readonly CompiledRegexB Instance = new CompiledRegexB();
+    internal static readonly HtmlTagRegex Instance = new HtmlTagRegex();
 
-    private CompiledRegexB() : base(WebConstants.TrailingSpacePattern, RegexOptions.Multiline) {
+    private HtmlTagRegex() : base(HtmlPatterns.TagPattern, RegexOptions.None) {
     }
 }

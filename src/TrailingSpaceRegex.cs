@@ -1,3 +1,4 @@
+using System.Buffers;
 using System.CodeDom.Compiler;
 using System.Diagnostics.CodeAnalysis;
 using System.Resources;
@@ -7,10 +8,10 @@ using System.Text.RegularExpressions;
 
 [GeneratedCode("System.Text.RegularExpressions.Generator", "10.0.13.7005")]
 [SkipLocalsInit]
-internal sealed class CompiledRegexA : Regex {
+internal sealed class TrailingSpaceRegex : Regex {
     
-    internal static readonly CompiledRegexA Instance = new CompiledRegexA();
+    internal static readonly TrailingSpaceRegex Instance = new TrailingSpaceRegex();
 
-    private CompiledRegexA() : base(WebConstants.LeadingSpacePattern, RegexOptions.Multiline) {
+    private TrailingSpaceRegex() : base(WebConstants.TrailingSpacePattern, RegexOptions.Multiline) {
     }
 }

@@ -7,10 +7,10 @@ using System.Text.RegularExpressions;
 
 [GeneratedCode("System.Text.RegularExpressions.Generator", "10.0.13.7005")]
 [SkipLocalsInit]
-internal sealed class CompiledRegexC : Regex {
+internal sealed class LeadingSpaceRegex : Regex {
     
-    internal static readonly CompiledRegexC Instance = new CompiledRegexC();
+    internal static readonly LeadingSpaceRegex Instance = new LeadingSpaceRegex();
 
-    private CompiledRegexC() : base(HtmlPatterns.TagPattern, RegexOptions.None) {
+    private LeadingSpaceRegex() : base(WebConstants.LeadingSpacePattern, RegexOptions.Multiline) {
     }
 }
