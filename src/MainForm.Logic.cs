@@ -39,7 +39,7 @@ internal sealed partial class MainForm
             StartPosition = FormStartPosition.Manual;
             Bounds = new Rectangle(settings.Left, settings.Top, Math.Max(settings.Width, MinimumWidth), Math.Max(settings.Height, MinimumHeight));
         }
-        _ = webView21.EnsureCoreWebView2Async();
+        _ = browserPane.EnsureCoreWebView2Async();
         Reload();
         base.OnLoad(e);
     }
@@ -57,26 +57,26 @@ internal sealed partial class MainForm
     {
         urls = [.. Web.FindAll().OrderBy(u => u.Order)];
         groups = [.. Groups.FindAll().OrderBy(g => g.Order)];
-        var selected = selectionListBox1.SelectedIndex;
-        selectionListBox1.BeginUpdate();
-        selectionListBox1.Items.Clear();
-        selectionListBox1.Items.Add("(All)");
-        selectionListBox1.Items.AddRange([.. groups.Select(g => g.Name)]);
-        selectionListBox1.EndUpdate();
-        selectionListBox1.SelectedIndex = Math.Max(0, Math.Min(selected, groups.Count));
+        var selected = groupListBox.SelectedIndex;
+        groupListBox.BeginUpdate();
+        groupListBox.Items.Clear();
+        groupListBox.Items.Add("(All)");
+        groupListBox.Items.AddRange([.. groups.Select(g => g.Name)]);
+        groupListBox.EndUpdate();
+        groupListBox.SelectedIndex = Math.Max(0, Math.Min(selected, groups.Count));
         ApplyFilter();
     }
 
-    private UrlGroup SelectedGroup => selectionListBox1.SelectedIndex > 0 ? groups[selectionListBox1.SelectedIndex - 1] : null;
+    private UrlGroup SelectedGroup => groupListBox.SelectedIndex > 0 ? groups[groupListBox.SelectedIndex - 1] : null;
 
     /// <summary>Shows the entries of the selected group, or all of them for "(All)".</summary>
     private void ApplyFilter()
     {
         var group = SelectedGroup;
-        primaryIndexes = [.. Enumerable.Range(0, urls.Count).Where(i => group == null || urls[i].GroupId == group.Id)];
-        filteredUrls = [.. primaryIndexes.Select(i => urls[i])];
-        sortableListView1.BeginUpdate();
-        sortableListView1.Items.Clear();
+        shownIndexes = [.. Enumerable.Range(0, urls.Count).Where(i => group == null || urls[i].GroupId == group.Id)];
+        filteredUrls = [.. shownIndexes.Select(i => urls[i])];
+        watchListView.BeginUpdate();
+        watchListView.Items.Clear();
         foreach (var url in filteredUrls)
         {
             var warning = Warnings.FindById(url.Id)?["Message"].AsString ?? "";
@@ -85,30 +85,30 @@ internal sealed partial class MainForm
                 url.CheckedTime.Ticks == 0 ? LogFormatting.EmptyTimestamp : url.CheckedTime.ToString(LogFormatting.TimestampFormat),
                 Updates.FindById(url.Id) != null ? TextConstants.CheckedMark : TextConstants.UncheckedMark, warning,
                 url.Results, url.PreviousResults, url.UseWebView2 ? TextConstants.CheckedMark : TextConstants.UncheckedMark]) { Tag = url };
-            if (Updates.FindById(url.Id) != null) item.Font = new Font(sortableListView1.Font, FontStyle.Bold);
+            if (Updates.FindById(url.Id) != null) item.Font = new Font(watchListView.Font, FontStyle.Bold);
             if (warning.Length > 0) item.ForeColor = Color.Firebrick;
-            sortableListView1.Items.Add(item);
+            watchListView.Items.Add(item);
         }
-        sortableListView1.EndUpdate();
-        toolStripStatusLabel1.Text = $"{filteredUrls.Count} / {urls.Count}";
+        watchListView.EndUpdate();
+        countStatusLabel.Text = $"{filteredUrls.Count} / {urls.Count}";
     }
 
-    private List<UrlData> SelectedUrls() => [.. sortableListView1.SelectedItems.Cast<ListViewItem>().Select(i => (UrlData)i.Tag)];
+    private List<UrlData> SelectedUrls() => [.. watchListView.SelectedItems.Cast<ListViewItem>().Select(i => (UrlData)i.Tag)];
 
     private void SelectionChanged()
     {
-        secondaryIndexes = [.. sortableListView1.SelectedIndices.Cast<int>()];
-        if (secondaryIndexes.Count == 1)
+        selectedItemIndexes = [.. watchListView.SelectedIndices.Cast<int>()];
+        if (selectedItemIndexes.Count == 1)
         {
-            currentIndex = secondaryIndexes[0];
+            currentIndex = selectedItemIndexes[0];
             ShowInBrowser(null);
         }
     }
 
     private void Select(UrlData url)
     {
-        sortableListView1.SelectedItems.Clear();
-        var item = sortableListView1.Items.Cast<ListViewItem>().FirstOrDefault(i => ((UrlData)i.Tag).Id == url.Id);
+        watchListView.SelectedItems.Clear();
+        var item = watchListView.Items.Cast<ListViewItem>().FirstOrDefault(i => ((UrlData)i.Tag).Id == url.Id);
         if (item == null) return;
         item.Selected = true;
         item.EnsureVisible();
@@ -118,9 +118,9 @@ internal sealed partial class MainForm
     private void ShowInBrowser(Func<UrlData, string> text)
     {
         var url = SelectedUrls().FirstOrDefault();
-        if (url == null || webView21.CoreWebView2 == null) return;
-        if (text != null) webView21.CoreWebView2.NavigateToString(text(url));
-        else if (Uri.IsWellFormedUriString(url.Url, UriKind.Absolute)) webView21.CoreWebView2.Navigate(url.Url);
+        if (url == null || browserPane.CoreWebView2 == null) return;
+        if (text != null) browserPane.CoreWebView2.NavigateToString(text(url));
+        else if (Uri.IsWellFormedUriString(url.Url, UriKind.Absolute)) browserPane.CoreWebView2.Navigate(url.Url);
     }
 
     private static bool Confirm(IWin32Window owner, string message) =>
@@ -170,7 +170,7 @@ internal sealed partial class MainForm
         var other = filteredUrls[index + step];
         (url.Order, other.Order) = (other.Order, url.Order);
         Web.Update([url, other]);
-        sortableListView1.ListViewItemSorter = null;
+        watchListView.ListViewItemSorter = null;
         Reload();
         Select(url);
     }
@@ -220,7 +220,7 @@ internal sealed partial class MainForm
     /// <summary>Selects the first shown entry from start on whose name, URL or selector holds the text.</summary>
     internal int FindNext(string text, int start)
     {
-        var items = sortableListView1.Items.Cast<ListViewItem>().ToList();
+        var items = watchListView.Items.Cast<ListViewItem>().ToList();
         var index = items.FindIndex(Math.Min(Math.Max(start, 0), items.Count), i =>
             new[] { ((UrlData)i.Tag).Name, ((UrlData)i.Tag).Url, ((UrlData)i.Tag).Selector }.Any(s => s.IndexOf(text, StringComparison.CurrentCultureIgnoreCase) >= 0));
         if (index >= 0) Select((UrlData)items[index].Tag);
@@ -253,7 +253,7 @@ internal sealed partial class MainForm
             Web.Update(url);
         }
         Groups.Delete(group.Id);
-        selectionListBox1.SelectedIndex = 0;
+        groupListBox.SelectedIndex = 0;
         Reload();
     }
 
@@ -267,15 +267,15 @@ internal sealed partial class MainForm
         Reload();
     }
 
-    internal void SelectGroup(int index) => selectionListBox1.SelectedIndex = index;
+    internal void SelectGroup(int index) => groupListBox.SelectedIndex = index;
 
     private void MoveGroup(int step)
     {
-        var index = selectionListBox1.SelectedIndex - 1;
+        var index = groupListBox.SelectedIndex - 1;
         if (index < 0 || index + step < 0 || index + step >= groups.Count) return;
         (groups[index].Order, groups[index + step].Order) = (groups[index + step].Order, groups[index].Order);
         Groups.Update([groups[index], groups[index + step]]);
-        selectionListBox1.SelectedIndex += step;
+        groupListBox.SelectedIndex += step;
         Reload();
     }
 
@@ -317,13 +317,13 @@ internal sealed partial class MainForm
         isBusy = true;
         var list = targets.ToList();
         var logStart = textBuffer.Length;
-        toolStripProgressBar1.Maximum = Math.Max(list.Count, 1);
-        toolStripProgressBar1.Value = 0;
+        checkProgressBar.Maximum = Math.Max(list.Count, 1);
+        checkProgressBar.Value = 0;
         try
         {
             foreach (var url in list)
             {
-                toolStripStatusLabel2.Text = url.Name;
+                progressStatusLabel.Text = url.Name;
                 try
                 {
                     var result = await FetchAsync(url);
@@ -343,15 +343,15 @@ internal sealed partial class MainForm
                     Warnings.Upsert(new BsonDocument { ["_id"] = url.Id, ["Message"] = ex.Message });
                     Log(url, ex.Message);
                 }
-                toolStripProgressBar1.Value++;
+                checkProgressBar.Value++;
             }
         }
         finally
         {
             isBusy = false;
             if (_logPath != null) File.AppendAllText(_logPath, textBuffer.ToString(logStart, textBuffer.Length - logStart));
-            toolStripStatusLabel2.Text = $"{list.Count(u => Updates.FindById(u.Id) != null)} updated";
-            toolStripStatusLabel3.Text = $"Checked {DateTime.Now.ToString(LogFormatting.TimestampFormat)}";
+            progressStatusLabel.Text = $"{list.Count(u => Updates.FindById(u.Id) != null)} updated";
+            checkedTimeStatusLabel.Text = $"Checked {DateTime.Now.ToString(LogFormatting.TimestampFormat)}";
             Reload();
         }
         return true;
@@ -415,10 +415,10 @@ internal sealed partial class MainForm
 
     private async Task<string> ReadThroughBrowserAsync(UrlData url)
     {
-        await webView21.EnsureCoreWebView2Async();
-        webView21.CoreWebView2.Navigate(url.Url);
+        await browserPane.EnsureCoreWebView2Async();
+        browserPane.CoreWebView2.Navigate(url.Url);
         await Task.Delay(TimeSpan.FromSeconds(url.WaitingTime));
-        return JsonSerializer.Deserialize<string>(await webView21.CoreWebView2.ExecuteScriptAsync(HtmlConstants.DomSnapshotScript)) ?? "";
+        return JsonSerializer.Deserialize<string>(await browserPane.CoreWebView2.ExecuteScriptAsync(HtmlConstants.DomSnapshotScript)) ?? "";
     }
 
     /// <summary>The normalised text of the elements the selector picks, or of the first only.</summary>

@@ -36,8 +36,8 @@ internal sealed partial class MainForm : Form {
 	/// old reference keeps reading the old list.
 	/// </summary>
 	private List<int>
-		primaryIndexes = [],
-		secondaryIndexes = [];
+		shownIndexes = [],
+		selectedItemIndexes = [];
 	private StringBuilder textBuffer = new();
 	/// <summary>
 	/// urls and filteredUrls start as two separate empty lists. Changing one does not affect the
@@ -54,59 +54,59 @@ internal sealed partial class MainForm : Form {
 	private bool isBusy;
 
 	private IContainer components = null!;
-	private SplitContainer splitContainer1 = null!;
-	private Panel panel1 = null!;
-	private SelectionListBox selectionListBox1 = null!;
-	private TableLayoutPanel tableLayoutPanel1 = null!;
-	private ActionButton actionButton1 = null!;
-	private ActionButton actionButton2 = null!;
-	private ActionButton actionButton3 = null!;
-	private ActionButton actionButton4 = null!;
-	private TableLayoutPanel tableLayoutPanel2 = null!;
-	private ActionButton actionButton5 = null!;
-	private ActionButton actionButton6 = null!;
-	private ActionButton actionButton7 = null!;
-	private SortableListView sortableListView1 = null!;
-	private ColumnHeader columnHeader1 = null!;
-	private ColumnHeader columnHeader2 = null!;
-	private ColumnHeader columnHeader3 = null!;
-	private ColumnHeader columnHeader4 = null!;
-	private ColumnHeader columnHeader5 = null!;
-	private ColumnHeader columnHeader6 = null!;
-	private ColumnHeader columnHeader7 = null!;
-	private ColumnHeader columnHeader8 = null!;
-	private ColumnHeader columnHeader9 = null!;
-	private ColumnHeader columnHeader10 = null!;
-	private ColumnHeader columnHeader11 = null!;
-	private ImageList imageList1 = null!;
+	private SplitContainer mainSplitContainer = null!;
+	private Panel groupPanel = null!;
+	private SelectionListBox groupListBox = null!;
+	private TableLayoutPanel groupEditButtonTable = null!;
+	private ActionButton addGroupButton = null!;
+	private ActionButton renameGroupButton = null!;
+	private ActionButton deleteGroupButton = null!;
+	private ActionButton groupUpButton = null!;
+	private TableLayoutPanel groupMoveButtonTable = null!;
+	private ActionButton groupDownButton = null!;
+	private ActionButton moveToGroupButton = null!;
+	private ActionButton showAllButton = null!;
+	private SortableListView watchListView = null!;
+	private ColumnHeader nameColumnHeader = null!;
+	private ColumnHeader methodColumnHeader = null!;
+	private ColumnHeader urlColumnHeader = null!;
+	private ColumnHeader selectorColumnHeader = null!;
+	private ColumnHeader groupColumnHeader = null!;
+	private ColumnHeader checkedColumnHeader = null!;
+	private ColumnHeader updatedColumnHeader = null!;
+	private ColumnHeader warningColumnHeader = null!;
+	private ColumnHeader resultsColumnHeader = null!;
+	private ColumnHeader previousResultsColumnHeader = null!;
+	private ColumnHeader browserColumnHeader = null!;
+	private ImageList rowHeightImageList = null!;
 	/// <summary>
 	/// The control's CoreWebView2 property stays null until initialisation finishes, so browser API
 	/// calls must wait for it.
 	/// </summary>
-	private Microsoft.Web.WebView2.WinForms.WebView2 webView21 = null!;
-	private TableLayoutPanel tableLayoutPanel3 = null!;
-	private ActionButton actionButton8 = null!;
-	private ActionButton actionButton9 = null!;
-	private ActionButton actionButton10 = null!;
-	private ActionButton actionButton11 = null!;
-	private TableLayoutPanel tableLayoutPanel4 = null!;
-	private ActionButton actionButton12 = null!;
-	private ActionButton actionButton13 = null!;
-	private ActionButton actionButton14 = null!;
-	private ActionButton actionButton15 = null!;
-	private ActionButton actionButton16 = null!;
-	private ActionButton actionButton17 = null!;
-	private ActionButton actionButton18 = null!;
-	private ActionButton actionButton19 = null!;
-	private ActionButton actionButton20 = null!;
-	private ActionButton actionButton21 = null!;
-	private ActionButton actionButton22 = null!;
-	private ActionButton actionButton23 = null!;
-	private ActionButton actionButton24 = null!;
-	private StatusStrip statusStrip1 = null!;
-	private ToolStripProgressBar toolStripProgressBar1 = null!;
-	private ToolStripStatusLabel toolStripStatusLabel1 = null!;
-	private ToolStripStatusLabel toolStripStatusLabel2 = null!;
-	private ToolStripStatusLabel toolStripStatusLabel3 = null!;
-	private ToolTip toolTip1 = null!;
+	private Microsoft.Web.WebView2.WinForms.WebView2 browserPane = null!;
+	private TableLayoutPanel browserButtonTable = null!;
+	private ActionButton showPageButton = null!;
+	private ActionButton showResultsButton = null!;
+	private ActionButton showPreviousButton = null!;
+	private ActionButton blankPageButton = null!;
+	private TableLayoutPanel commandButtonTable = null!;
+	private ActionButton checkAllButton = null!;
+	private ActionButton checkSelectedButton = null!;
+	private ActionButton addButton = null!;
+	private ActionButton editButton = null!;
+	private ActionButton deleteButton = null!;
+	private ActionButton upButton = null!;
+	private ActionButton downButton = null!;
+	private ActionButton searchButton = null!;
+	private ActionButton compareButton = null!;
+	private ActionButton clearMarksButton = null!;
+	private ActionButton showLogButton = null!;
+	private ActionButton aboutButton = null!;
+	private ActionButton closeButton = null!;
+	private StatusStrip mainStatusStrip = null!;
+	private ToolStripProgressBar checkProgressBar = null!;
+	private ToolStripStatusLabel countStatusLabel = null!;
+	private ToolStripStatusLabel progressStatusLabel = null!;
+	private ToolStripStatusLabel checkedTimeStatusLabel = null!;
+	private ToolTip buttonToolTip = null!;
 }
