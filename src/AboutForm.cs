@@ -16,13 +16,13 @@ internal sealed class AboutForm : Form {
 	/// string.
 	/// </summary>
 	private const string AngleSharpLicenseUrl = $"https://github.com/AngleSharp/AngleSharp/blob/{AngleSharpVersion}/LICENSE";
-	private const string LiteDbVersion = $"5.0.21";
+	private const string LiteDbVersion = "5.0.21";
 	/// <summary>
 	/// Unlike the other two addresses, this one puts a 'v' before the version, so LiteDbVersion
 	/// must stay bare digits.
 	/// </summary>
 	private const string LiteDbLicenseUrl = $"https://github.com/litedb-org/LiteDB/blob/v{LiteDbVersion}/LICENSE";
-	private const string WebView2Version = $"1.0.3485.44";
+	private const string WebView2Version = "1.0.3485.44";
 	private const string WebView2LicenseUrl = $"https://www.nuget.org/packages/Microsoft.Web.WebView2/{WebView2Version}/license";
 
 	/// <summary>

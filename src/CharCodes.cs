@@ -11,9 +11,9 @@ internal static class CharCodes {
 	internal const char Newline = '\n';
 	internal const char CarriageReturn = '\r';
 	/// <summary>
-	/// Character 27 is the ASCII escape control code, written as a cast from its number.
+	/// Character 27 is the ASCII escape control code.
 	/// </summary>
-	internal const char Escape = (char)27;
+	internal const char Escape = '\u001B';
 	internal const char Space = ' ';
 	internal const char DoubleQuote = '"';
 	internal const char SingleQuote = '\'';

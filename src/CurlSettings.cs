@@ -7,6 +7,6 @@
 
 internal static class CurlSettings {
 	private const string ExecutableName = "curl.exe";
-	private const string BundledVersion = $"8.11.1";
+	private const string BundledVersion = "8.11.1";
 	private static readonly System.Text.CompositeFormat VersionPattern = System.Text.CompositeFormat.Parse(@"^curl\s+(\d+\.\d+\.\d+)");
 }

@@ -15,7 +15,7 @@ internal static class DrawingDefaults
     /// <summary>
     /// Shared static pen, so any caller that disposes it breaks every later drawing that uses it.
     /// </summary>
-    internal static readonly Pen DefaultPen = new Pen(Color.Black, DrawingDefaults.PenWidth);
+    internal static readonly Pen DefaultPen = new Pen(Color.Black, PenWidth);
 
     // 테두리 면 Enum
     internal enum BorderSides
@@ -30,7 +30,7 @@ internal static class DrawingDefaults
         /// <summary>
         /// 1 | 2 | 4 | 8 = 15.
         /// </summary>
-        All = DrawingDefaults.BorderSides.Top | DrawingDefaults.BorderSides.Right | DrawingDefaults.BorderSides.Bottom | DrawingDefaults.BorderSides.Left
+        All = Top | Right | Bottom | Left
     }
 
     // 구분선 방향 Enum

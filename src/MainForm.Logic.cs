@@ -15,7 +15,7 @@ using JsonSerializer = System.Text.Json.JsonSerializer;
 
 internal sealed partial class MainForm
 {
-    private static readonly HttpClient Client = new() { Timeout = TimeSpan.FromSeconds(30) };
+    private static readonly HttpClient Client = new() { Timeout = TimeSpan.FromSeconds(WebConstants.RequestTimeoutSeconds) };
     private List<UrlGroup> groups = [];
 
     private ILiteCollection<UrlData> Web => _database.GetCollection<UrlData>(WebKey);

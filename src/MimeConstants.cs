@@ -29,15 +29,15 @@ internal static class MimeConstants
     // 정규식 패턴: charset을 포함한 meta 태그
     private const string HttpEquivCharsetPattern =
         "(<meta\\s+http-equiv=\"Content-Type\"\\s+content=\"(?:[^\"]+;\\s*)?charset=)" +
-        "(" + MimeConstants.CharsetNamePattern + ")" + "(\")";
+        "(" + CharsetNamePattern + ")" + "(\")";
     /// <summary>
     /// Capture group 2 holds the charset name in both alternatives.
     /// </summary>
     private const string MetaCharsetPattern =
-        "(<meta\\s+charset=\")" + "(" + MimeConstants.CharsetNamePattern + ")" + "(\")";
+        "(<meta\\s+charset=\")" + "(" + CharsetNamePattern + ")" + "(\")";
     /// <summary>
     /// Groups 1 to 3 belong to the http-equiv form and groups 4 to 6 to the meta charset form, so
     /// replacement code must check which set matched.
     /// </summary>
-    private const string CharsetMetaPattern = MimeConstants.HttpEquivCharsetPattern + "|" + MimeConstants.MetaCharsetPattern;
+    private const string CharsetMetaPattern = HttpEquivCharsetPattern + "|" + MetaCharsetPattern;
 }

@@ -37,12 +37,9 @@ internal static class ShellResourceStrings
     private const string SystemPropertiesText = @"System properties";
 
     /// <summary>
-    /// The three pieces evaluate to @%SystemRoot%\system32\ where the leading @ marks an indirect
-    /// string; %SystemRoot% stays unexpanded in the text.
+    /// The leading @ marks an indirect string; %SystemRoot% stays unexpanded in the text.
     /// </summary>
-    private const string System32ResourcePrefix = $@"{@"@"}" +
-                                @"%SystemRoot%\" +
-                                $@"{@"system32\"}";
+    private const string System32ResourcePrefix = @"@%SystemRoot%\system32\";
 
     private const string Shell32ResourcePrefix = System32ResourcePrefix + @"shell32.dll,";
 
@@ -54,18 +51,12 @@ internal static class ShellResourceStrings
     /// Example: the prefix plus "-" plus "38324" gives @%SystemRoot%\system32\shell32.dll,-38324,
     /// where the minus sign makes the number a resource ID rather than an index.
     /// </summary>
-    private const string Shell32String38324 = Shell32ResourcePrefix + $@"{@"-"}" + $@"{@"38324"}";
-    private const string Shell32String9752 = Shell32ResourcePrefix + $@"{@"-"}" + $@"{@"9752"}";
-    private const string Shell32String9751 = Shell32ResourcePrefix + $@"{@"-"}" + $@"{@"9751"}";
-    /// <summary>
-    /// Split digit literals join with nothing between them, so "25" + "116" yields the same ID as
-    /// the single literal 25116.
-    /// </summary>
-    private const string Shell32String25116 = Shell32ResourcePrefix + $@"{@"-"}" + $"{@"25"}" +
-                                          $@"{@"116"}";
+    private const string Shell32String38324 = Shell32ResourcePrefix + "-38324";
+    private const string Shell32String9752 = Shell32ResourcePrefix + "-9752";
+    private const string Shell32String9751 = Shell32ResourcePrefix + "-9751";
+    private const string Shell32String25116 = Shell32ResourcePrefix + "-25116";
 
-    private const string Shell32String25116Second = Shell32ResourcePrefix + $@"{@"-"}" + $@"{@"25"}" +
-                                          $@"{@"116"}";
+    private const string Shell32String25116Second = Shell32ResourcePrefix + "-25116";
 
     /// <summary>
     /// Numbering of duplicate names starts at 2, which leaves the plain unnumbered name as the
@@ -79,25 +70,22 @@ internal static class ShellResourceStrings
     /// </summary>
     private const int FirstNumberOffset = FirstDuplicateNumber - 1;
 
-    private const string Shell32String31421 = Shell32ResourcePrefix + $@"{@"-"}" + $"{@"31"}" +
-                                          $@"{@"421"}";
+    private const string Shell32String31421 = Shell32ResourcePrefix + "-31421";
 
-    private const string Shell32String37584 = Shell32ResourcePrefix + $@"{@"-"}" + $"{@"37584"}";
+    private const string Shell32String37584 = Shell32ResourcePrefix + "-37584";
 
-    private const string Shell32String30498 = Shell32ResourcePrefix + $@"{@"-"}" + $"{@"30498"}";
+    private const string Shell32String30498 = Shell32ResourcePrefix + "-30498";
 
-    private const string PropsysString41027 = PropsysResourcePrefix + $@"{@"-"}" + $@"{@"41027"}";
-    private const string ThemeCplString1190 = ThemeCplResourcePrefix + $@"{@"-"}" + $@"{@"1190"}";
-    private const string Shell32String33281 = Shell32ResourcePrefix + $@"{@"-"}" + $@"{@"33281"}";
-    private const string Shell32String51523 = Shell32ResourcePrefix + $@"{@"-"}" + $@"{@"51523"}";
-    private const string Shell32String49858 = Shell32ResourcePrefix + $@"{@"-"}" + $@"{@"49858"}";
-    private const string Shell32String4178 = Shell32ResourcePrefix + $@"{@"-"}" + $@"{@"4178"}";
-    private const string Shell32String30316 = Shell32ResourcePrefix + $@"{@"-"}" + $"{@"30"}" +
-                                          $@"{@"316"}";
+    private const string PropsysString41027 = PropsysResourcePrefix + "-41027";
+    private const string ThemeCplString1190 = ThemeCplResourcePrefix + "-1190";
+    private const string Shell32String33281 = Shell32ResourcePrefix + "-33281";
+    private const string Shell32String51523 = Shell32ResourcePrefix + "-51523";
+    private const string Shell32String49858 = Shell32ResourcePrefix + "-49858";
+    private const string Shell32String4178 = Shell32ResourcePrefix + "-4178";
+    private const string Shell32String30316 = Shell32ResourcePrefix + "-30316";
 
-    private const string Shell32String4154 = Shell32ResourcePrefix + $@"{@"-"}" + $@"{@"4154"}";
-    private const string Shell32String31294 = Shell32ResourcePrefix + $@"{@"-"}" + $"{@"31"}" +
-                                          $@"{@"294"}";
+    private const string Shell32String4154 = Shell32ResourcePrefix + "-4154";
+    private const string Shell32String31294 = Shell32ResourcePrefix + "-31294";
 
     /// <summary>
     /// A CompositeFormat holds a format string that has already been parsed, so repeated

@@ -11,14 +11,14 @@ internal static class WebConstants
 
     private const string JsonSuffix = "+json";
     private const string XmlSuffix = "+xml";
-    private const string TextMediaPrefix = $"text/";
+    private const string TextMediaPrefix = "text/";
 
-    private const string HttpsPrefix = $"https://";
-    private const string HttpPrefix = $"http://";
+    private const string HttpsPrefix = "https://";
+    private const string HttpPrefix = "http://";
 
-    private const string LineBreakTag = $"<br />";
+    private const string LineBreakTag = "<br />";
 
-    private const double RequestTimeoutSeconds = 30D;
+    internal const double RequestTimeoutSeconds = 30D;
 
     private static readonly CompositeFormat PrimaryFormat;
     private static readonly CompositeFormat SecondaryFormat;
