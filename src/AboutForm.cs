@@ -6,7 +6,6 @@
  */
 #nullable enable
 
-using System.CodeDom.Compiler;
 using System.ComponentModel;
 
 internal sealed class AboutForm : Form {

@@ -1,5 +1,3 @@
-using System.Windows.Forms;
-
 /// <summary>
 /// Holds a HexTextBox together with a stored width and height.
 /// </summary>

@@ -1,12 +1,3 @@
-using System.Drawing.Drawing2D;
-using System.Text.Encodings.Web;
-using System.Text.Json;
-using System.Text.Json.Serialization;
-using System.Collections.Concurrent;
-using System.Diagnostics.CodeAnalysis;
-using System.Windows.Forms;
-using System.Security.Cryptography;
-
 internal static partial class CharacterSets
 {
     // 문자셋 상수

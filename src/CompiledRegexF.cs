@@ -1,7 +1,4 @@
-using System.Buffers;
 using System.CodeDom.Compiler;
-using System.Diagnostics.CodeAnalysis;
-using System.Resources;
 using System.Runtime.CompilerServices;
 using System.Text.RegularExpressions;
 

@@ -1,7 +1,3 @@
-using System.Collections.Concurrent;
-using LiteDB;
-
-
 /// <summary>
 /// Holds the database file extension and the connection string template.
 /// </summary>

@@ -4,8 +4,6 @@
  */
 #nullable enable
 
-using System.Drawing;
-
 internal static class DrawingHelpers {
 	private const float LineWidth = 1f;
 	internal static readonly Pen DividerPen = new(SystemColors.ControlDark, LineWidth);

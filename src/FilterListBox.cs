@@ -2,8 +2,6 @@
  * ListBox subclass that exposes selection, filter and view state as get-only flags plus a
  * visible-item count, all fixed at construction.
  */
-using System.Windows.Forms;
-
 internal sealed class FilterListBox : ListBox
 {
     internal bool HasSelectedItems { get; }

@@ -1,6 +1,4 @@
 using System.CodeDom.Compiler;
-using System.Diagnostics.CodeAnalysis;
-using System.Resources;
 using System.Runtime.CompilerServices;
 using System.Text.RegularExpressions;
 

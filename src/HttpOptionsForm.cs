@@ -5,8 +5,6 @@
  * check boxes with help links. Callers pass values in through write-only properties and read
  * results through get-only ones.
  */
-using System.Windows.Forms;
-
 internal sealed class HttpOptionsForm : Form
 {
     /// <summary>

@@ -3,8 +3,6 @@
  * controls. Callers can only write Prompt and only read Result, and Result, being get-only, is set
  * during construction.
  */
-using System.Windows.Forms;
-
 internal sealed class InputDialog : Form
 {
     string inputText;

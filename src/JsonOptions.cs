@@ -1,8 +1,3 @@
-using System.Buffers;
-using System.CodeDom.Compiler;
-using System.Diagnostics.CodeAnalysis;
-using System.Resources;
-using System.Runtime.CompilerServices;
 using System.Text.Json;
 
 

@@ -4,7 +4,6 @@
  */
 #nullable enable
 
-using System.Net.Http;
 using System.Text.Json;
 using System.Text.Json.Serialization;
 

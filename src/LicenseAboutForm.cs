@@ -5,7 +5,6 @@
  * table, labels, link labels and picture boxes) and an AboutSettings instance.
  */
 using System.ComponentModel;
-using System.Windows.Forms;
 
 internal sealed class LicenseAboutForm : Form
 {

@@ -1,13 +1,5 @@
 using LiteDB;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Diagnostics.CodeAnalysis;
-using System.Net.Http;
-using System.Runtime.Versioning;
 using System.Text;
-using System.Text.Json;
-using System.Text.Json.Serialization;
-using System.Windows.Forms;
 
 using WUC;
 

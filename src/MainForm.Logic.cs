@@ -6,7 +6,6 @@
 using System.Diagnostics;
 using System.Net.Http;
 using System.Text;
-using System.Text.Json;
 using AngleSharp.Html.Parser;
 using LiteDB;
 using Microsoft.Win32;

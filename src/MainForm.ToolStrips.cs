@@ -3,23 +3,9 @@
  * of UrlData entries with a filtered copy and matching index lists, a log text builder, a current
  * index and a running flag. The controls are a list panel with a FilterListBox and button fields,
  * a SortableListView result view with ten columns, tool strips, a status strip with a progress bar and
- * three labels, a split container and a WebView2. The using list also pulls in HTTP, JSON, zip,
- * registry and AngleSharp namespaces.
+ * three labels, a split container and a WebView2.
  */
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.IO.Compression;
-using System.Net.Http;
 using System.Text;
-using System.Text.Json;
-using System.Windows.Forms;
-using AngleSharp.Dom;
-using AngleSharp.Html.Dom;
-using AngleSharp.Html.Parser;
-using AngleSharp.Text;
-using LiteDB;
-using Microsoft.Web.WebView2.Core;
-using Microsoft.Win32;
 using WUC;
 
 internal sealed partial class MainForm : Form

@@ -6,7 +6,6 @@
  * buttons in table layouts, a status strip with a progress bar and three labels, and a tooltip.
  */
 #nullable enable
-using System.CodeDom.Compiler;
 using System.ComponentModel;
 using System.Text;
 using LiteDB;

@@ -4,9 +4,6 @@
  */
 #nullable enable
 
-using System.CodeDom.Compiler;
-using System.Media;
-
 internal sealed partial class MessageDialog : Form {
 	internal enum MessageKind {
 		Information,

@@ -1,5 +1,3 @@
-using System.Windows.Forms;
-
 internal sealed partial class MessageDialog : Form
 {
     private readonly TableLayoutPanel layoutPanel;

@@ -1,5 +1,3 @@
-using System;
-using System.Net.Http;
 using System.Text;
 
 internal static class MimeConstants

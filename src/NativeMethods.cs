@@ -9,11 +9,7 @@
 #nullable enable
 #pragma warning disable IDE1006
 
-using System;
-using System.Collections.Generic;
-using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using System.Threading;
 
 internal static class NativeMethods {
 	internal const uint ShowNormal = 5;

@@ -1,8 +1,6 @@
 /*
  * TextBox subclass carrying a paste message constant, a pasting flag and a SuppressPaste switch.
  */
-using System.Windows.Forms;
-
 
 internal sealed class PasteGuardTextBox : TextBox
 {

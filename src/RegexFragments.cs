@@ -1,11 +1,3 @@
-using System;
-using System.Buffers;
-using System.CodeDom.Compiler;
-using System.Diagnostics.CodeAnalysis;
-using System.Resources;
-using System.Runtime.CompilerServices;
-
-
 internal static partial class RegexFragments {
     /// <summary>
     /// The lazy quantifier stops at the earliest point where the rest of the pattern can match.

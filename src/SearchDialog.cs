@@ -2,8 +2,6 @@
  * Form holding a PasteGuardTextBox fixed at construction, plus startIndex and matchIndex, both
  * starting at zero.
  */
-using System.Windows.Forms;
-
 internal sealed partial class SearchDialog : Form
 {
     readonly PasteGuardTextBox searchTextBox;

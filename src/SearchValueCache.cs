@@ -1,10 +1,5 @@
-using System;
 using System.Buffers;
 using System.CodeDom.Compiler;
-using System.Diagnostics.CodeAnalysis;
-using System.Resources;
-using System.Runtime.CompilerServices;
-using System.Threading;
 
 
 [GeneratedCode("System.Text.RegularExpressions.Generator", "10.0.13.7005")]

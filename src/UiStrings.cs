@@ -8,8 +8,6 @@
  */
 #nullable enable
 
-using Environment = System.Environment;
-
 internal static class UiStrings {
 	private const string UnknownText = "Unknown";
 	private const string OkText = "OK";

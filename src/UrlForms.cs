@@ -1,8 +1,6 @@
-using System;
 using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
 using System.Text;
-using System.Windows.Forms;
 
 #pragma warning disable CA1812
 

@@ -1,9 +1,3 @@
-using System.Diagnostics.CodeAnalysis;
-using System.Net.Http;
-using System.Text.Encodings.Web;
-using System.Windows.Forms;
-using Microsoft.Web.WebView2.Core;
-
 internal static class WebViewConstants
 {
     /// <summary>

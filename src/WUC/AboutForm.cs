@@ -1,8 +1,3 @@
-using AngleSharp;
-using LiteDB;
-using System.ComponentModel;
-using System.Windows.Forms;
-
 namespace WUC;
 
 /// <summary>
