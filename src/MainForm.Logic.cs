@@ -186,7 +186,7 @@ internal sealed partial class MainForm
         if (url == null) return;
         using var form = new UrlEditForm
         {
-            Text = "Edit URL", ResultText = url.Name, Url = url.Url, Method = url.Method, Selector = url.Selector, UseWebView2 = url.UseWebView2,
+            Text = "Edit URL", EntryName = url.Name, Url = url.Url, Method = url.Method, Selector = url.Selector, UseWebView2 = url.UseWebView2,
             FirstElementOnly = url.FirstElementOnly, WaitingTime = url.WaitingTime, PreviousResults = url.PreviousResults,
             GetContentLength = url.GetContentLength, GetLastModified = url.GetLastModified,
             HeadContentLength = url.HeadContentLength, HeadLastModified = url.HeadLastModified,
@@ -196,7 +196,7 @@ internal sealed partial class MainForm
 
     internal static UrlData ReadForm(UrlEditForm form, UrlData url)
     {
-        url.Name = form.ResultText;
+        url.Name = form.EntryName;
         url.Url = form.Url;
         url.Method = form.SelectedMethod;
         url.Selector = form.Selector;

@@ -157,7 +157,7 @@ internal sealed partial class UrlEditForm
 
     protected override void OnLoad(EventArgs e)
     {
-        _nameTextBox.Text = ResultText;
+        _nameTextBox.Text = EntryName;
         _urlTextBox.Text = _url;
         _selectorTextBox.Text = _selector;
         _selectorRadioButton.Checked = _method == WUC.UrlMethod.METHOD_REQUEST_SELECTOR;
@@ -175,7 +175,7 @@ internal sealed partial class UrlEditForm
 
     private void Submit()
     {
-        ResultText = _nameTextBox.Text.Trim();
+        EntryName = _nameTextBox.Text.Trim();
         _url = _urlTextBox.Text.Trim();
         _selector = _selectorTextBox.Text.Trim();
         _method = _getRadioButton.Checked ? WUC.UrlMethod.METHOD_REQUEST_GET

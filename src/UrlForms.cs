@@ -402,7 +402,7 @@ internal sealed partial class UrlEditForm : Form
     internal bool HeadLastModified { get => _headLastModified; set => _headLastModified = value; }
 
     [Browsable(false)]
-    internal string ResultText { get; set; } = "";
+    internal string EntryName { get; set; } = "";
 
     [Browsable(false)]
     internal string ResultSummary { get; }
@@ -414,7 +414,7 @@ internal sealed partial class UrlEditForm : Form
     internal int ResultCount { get; }
 
     [Browsable(false)]
-    internal string ErrorText => string.IsNullOrWhiteSpace(ResultText) ? "Enter a name." : string.IsNullOrWhiteSpace(_url) ? "Enter a URL." : IsCssSelector && !IsSelectorValid ? "Enter a valid CSS selector." : "";
+    internal string ErrorText => string.IsNullOrWhiteSpace(EntryName) ? "Enter a name." : string.IsNullOrWhiteSpace(_url) ? "Enter a URL." : IsCssSelector && !IsSelectorValid ? "Enter a valid CSS selector." : "";
 
     [Browsable(false)]
     internal bool IsSelectorValid => SelectorParses(_selector);

@@ -191,7 +191,7 @@ public sealed class RuleTests
 
     public void UrlEditFormRefusesAnEmptyFieldOrABadSelector()
     {
-        using var form = new UrlEditForm { ResultText = "n", Url = "http://127.0.0.1/", Selector = "div > p" };
+        using var form = new UrlEditForm { EntryName = "n", Url = "http://127.0.0.1/", Selector = "div > p" };
         Check.That(form.CanSubmit, "a full entry is accepted");
         form.Selector = "p[";
         Check.That(!form.IsSelectorValid && !form.CanSubmit, "a bad selector is refused");
@@ -200,7 +200,7 @@ public sealed class RuleTests
         form.Url = " ";
         Check.That(!form.CanSubmit, "an empty URL is refused");
         form.Url = "http://127.0.0.1/";
-        form.ResultText = "";
+        form.EntryName = "";
         Check.That(!form.CanSubmit, "an empty name is refused");
     }
 }
