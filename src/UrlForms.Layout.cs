@@ -75,7 +75,7 @@ internal sealed partial class UrlEditForm
         _urlTextBox = new HexTextBox { Dock = DockStyle.Fill };
         _methodGroupBox = new GroupBox { Text = "Method", Dock = DockStyle.Fill, AutoSize = true };
         _methodLayout = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 1, AutoSize = true };
-        _selectorRadioButton = new RadioButton { Text = WUC.UrlMethod.Method_Name[0], AutoSize = true };
+        _selectorRadioButton = new RadioButton { Text = WUC.UrlMethod.Method_Name[WUC.UrlMethod.METHOD_REQUEST_SELECTOR], AutoSize = true };
         _selectorDescriptionLabel = new Label { Text = "Watch the text of the elements a CSS selector picks.", AutoSize = true };
         _selectorLayout = new TableLayoutPanel { ColumnCount = 4, AutoSize = true };
         _selectorLabel = new Label { Text = "Selector", AutoSize = true };
@@ -88,7 +88,7 @@ internal sealed partial class UrlEditForm
         _waitingTimeLabel = new Label { Text = "Wait", AutoSize = true };
         _waitingTimeNumericUpDown = new NumericUpDown { Maximum = 600, Width = 60 };
         _secondsLabel = new Label { Text = "seconds", AutoSize = true };
-        _getRadioButton = new RadioButton { Text = WUC.UrlMethod.Method_Name[1], AutoSize = true };
+        _getRadioButton = new RadioButton { Text = WUC.UrlMethod.Method_Name[WUC.UrlMethod.METHOD_REQUEST_GET], AutoSize = true };
         _getDescriptionLabel = new Label { Text = "Download the page and compare its headers.", AutoSize = true };
         _getLayout = new TableLayoutPanel { ColumnCount = 5, AutoSize = true };
         _getLabel = new Label { Text = "Compare", AutoSize = true };
@@ -96,7 +96,7 @@ internal sealed partial class UrlEditForm
         _getContentLengthLinkLabel = NewLink("?", ContentLengthUrl);
         _getLastModifiedCheckBox = new CheckBox { Text = "Last-Modified", AutoSize = true };
         _getLastModifiedLinkLabel = NewLink("?", LastModifiedUrl);
-        _headRadioButton = new RadioButton { Text = WUC.UrlMethod.Method_Name[2], AutoSize = true };
+        _headRadioButton = new RadioButton { Text = WUC.UrlMethod.Method_Name[WUC.UrlMethod.METHOD_REQUEST_HEAD], AutoSize = true };
         _headDescriptionLabel = new Label { Text = "Ask for the headers only and compare them.", AutoSize = true };
         _headLayout = new TableLayoutPanel { ColumnCount = 5, AutoSize = true };
         _headLabel = new Label { Text = "Compare", AutoSize = true };
